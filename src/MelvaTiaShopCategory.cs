@@ -6,6 +6,10 @@ using System.Runtime.InteropServices;
 
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// Field order and 4-byte packing must match the native struct; reordering fields shifts every
+    /// offset after them.
+    /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MelvaTiaShopCategory
     {
@@ -14,6 +18,9 @@ namespace DalsaZo.NET
         [MarshalAs(UnmanagedType.LPStr)]
         public string ParentCategoryId;
         public int DisplayNo;
+        /// <summary>
+        /// Name is a wide string, unlike the two ANSI id fields above it.
+        /// </summary>
         [MarshalAs(UnmanagedType.LPWStr)]
         public string Name;
         public int Depth;

@@ -6,6 +6,10 @@ using System.Runtime.InteropServices;
 
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// InadvanceTimeInMinutes is in minutes while ExposureTimeInSeconds is in seconds, so convert
+    /// before comparing them.
+    /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MelvaTiaShutdown
     {

@@ -3,5 +3,8 @@
  */
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// Receives a MelvaTiaPurchase by value to start a purchase.
+    /// </summary>
     public delegate void MelvaTiaStartPurchaseDelegate(MelvaTiaPurchase purchase);
 }

@@ -3,5 +3,8 @@
  */
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// The custom event and its parameters arrive together in one call.
+    /// </summary>
     public delegate void MelvaTiaStashCustomEventDelegate(MelvaTiaCustomEvent customEvent, MelvaTiaCustomEventParameter[] parameters);
 }

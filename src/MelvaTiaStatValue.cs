@@ -10,6 +10,9 @@ namespace DalsaZo.NET
     public struct MelvaTiaStatValue
     {
         public int CurrentValue;
+        /// <summary>
+        /// Marshalled as one byte; the default four-byte BOOL would misalign ErrorMessage.
+        /// </summary>
         [MarshalAs(UnmanagedType.I1)]
         public bool Updated;
         [MarshalAs(UnmanagedType.LPStr)]

@@ -9,6 +9,9 @@ namespace DalsaZo.NET
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MelvaTiaTraceHint
     {
+        /// <summary>
+        /// Result comes first, so its native size decides the offset of every string after it.
+        /// </summary>
         public MelvaTiaResult Result;
         [MarshalAs(UnmanagedType.LPStr)]
         public string SessionId;

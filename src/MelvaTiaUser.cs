@@ -6,6 +6,10 @@ using System.Runtime.InteropServices;
 
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// Nickname is wide while GameUserId is ANSI; keep each field's string encoding when changing
+    /// this layout.
+    /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 4)]
     public struct MelvaTiaUser
     {

@@ -3,5 +3,8 @@
  */
 namespace DalsaZo.NET
 {
+    /// <summary>
+    /// Receives one user by value, with member number, nickname and game user id.
+    /// </summary>
     public delegate void MelvaTiaUserDelegate(MelvaTiaUser user);
 }

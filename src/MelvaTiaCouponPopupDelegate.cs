@@ -1,0 +1,7 @@
+/*
+ * Callback signature that receives the array of coupon popups.
+ */
+namespace DalsaZo.NET
+{
+    public delegate void MelvaTiaCouponPopupDelegate(MelvaTiaPopup[] popups);
+}

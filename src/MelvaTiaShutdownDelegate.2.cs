@@ -1,7 +1,0 @@
-namespace DalsaZo.NET
-{
-    /// <summary>
-    /// Receives the shutdown notice by value, as a copy of the struct.
-    /// </summary>
-    public delegate void MelvaTiaShutdownDelegate(MelvaTiaShutdown shutdown);
-}

@@ -1,7 +1,0 @@
-namespace DalsaZo.NET
-{
-    /// <summary>
-    /// Receives a MelvaTiaPurchase by value to start a purchase.
-    /// </summary>
-    public delegate void MelvaTiaStartPurchaseDelegate(MelvaTiaPurchase purchase);
-}

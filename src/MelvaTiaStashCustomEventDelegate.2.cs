@@ -1,7 +1,0 @@
-namespace DalsaZo.NET
-{
-    /// <summary>
-    /// The custom event and its parameters arrive together in one call.
-    /// </summary>
-    public delegate void MelvaTiaStashCustomEventDelegate(MelvaTiaCustomEvent customEvent, MelvaTiaCustomEventParameter[] parameters);
-}

@@ -1,7 +1,0 @@
-namespace DalsaZo.NET
-{
-    /// <summary>
-    /// Receives the token struct by value, with its AccessToken string.
-    /// </summary>
-    public delegate void MelvaTiaTokenDelegate(MelvaTiaToken token);
-}
