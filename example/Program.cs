@@ -20,6 +20,11 @@ namespace DalsaZo.NET.Example
             MelvaTia.RunCallback();
         }
 
+        static void PrintPopups(string name, MelvaTiaPopup[] popups)
+        {
+            Console.WriteLine($"  {name}: {string.Join(", ", Array.ConvertAll(popups, p => $"{p.PopupId} {p.Url}"))}");
+        }
+
         static void Main()
         {
             MelvaTiaCallback callback = new MelvaTiaCallback
@@ -32,6 +37,17 @@ namespace DalsaZo.NET.Example
                 OnRenewToken = token => Console.WriteLine($"  OnRenewToken: {token.AccessToken}"),
                 OnOverImmersion = notice => Console.WriteLine($"  OnOverImmersion: {notice.Type} {notice.Message}"),
                 OnShutdown = notice => Console.WriteLine($"  OnShutdown: {notice.InadvanceTimeInMinutes} min, {notice.Message}, {notice.ExposureTimeInSeconds} s"),
+                OnSetStat = value => Console.WriteLine($"  OnSetStat: {value.CurrentValue} updated={value.Updated}"),
+                OnStat = stat => Console.WriteLine($"  OnStat: {stat.StatFullId.GameId}/{stat.StatFullId.StatId} = {stat.CurrentValue}"),
+                OnAchievement = a => Console.WriteLine($"  OnAchievement: {a.Id} achieved={a.IsAchieved}"),
+                OnAllAchievement = all => Console.WriteLine($"  OnAllAchievement: {string.Join(", ", Array.ConvertAll(all, a => $"{a.Id}={a.IsAchieved}"))}"),
+                OnRank = (page, ranks) => Console.WriteLine($"  OnRank: page {page.PageIndex} of {page.TotalCount}: {string.Join(", ", Array.ConvertAll(ranks, r => $"#{r.Rank} {r.Nickname} {r.Score}"))}"),
+                OnAutoPopup = popups => PrintPopups("OnAutoPopup", popups),
+                OnManualPopup = popups => PrintPopups("OnManualPopup", popups),
+                OnNewsPopup = popups => PrintPopups("OnNewsPopup", popups),
+                OnCouponPopup = popups => PrintPopups("OnCouponPopup", popups),
+                OnCommunityPopup = popups => PrintPopups("OnCommunityPopup", popups),
+                OnStashCustomEvent = (e, parameters) => Console.WriteLine($"  OnStashCustomEvent: {e.Name} {e.Category1}/{e.Category2} {e.SimpleValue} with {parameters.Length} parameters"),
             };
             MelvaTiaConfig config = new MelvaTiaConfig { Env = "live", GameId = "EXAMPLE_GAME", LogLevel = 1, LogPath = "logs" };
 
@@ -46,6 +62,24 @@ namespace DalsaZo.NET.Example
             Console.WriteLine($"TranslateLanguage WELCOME: {MelvaTia.TranslateLanguage("WELCOME")}");
             MelvaTiaTraceHint hint = MelvaTia.GetTraceHint();
             Console.WriteLine($"GetTraceHint: {hint.Result} {hint.ServiceProtocol} {hint.Uuid} {hint.SessionId}");
+
+            Call("SetStat WINS 1", MelvaTia.SetStat("WINS", 1));
+            Call("GetStat WINS", MelvaTia.GetStat("WINS"));
+            Call("GetAchievement FIRST_WIN", MelvaTia.GetAchievement("FIRST_WIN"));
+            Call("GetAllAchievement", MelvaTia.GetAllAchievement());
+            Call("GetRank WINS", MelvaTia.GetRank("WINS", 1, 3, true));
+            Call("GetAutoPopup", MelvaTia.GetAutoPopup());
+            Call("SetGameProfile", MelvaTia.SetGameProfile("world-1", 42));
+            Call("GetAutoPopup", MelvaTia.GetAutoPopup());
+            Call("GetManualPopup event", MelvaTia.GetManualPopup("event"));
+            Call("GetNewsPopup", MelvaTia.GetNewsPopup());
+            Call("GetCouponPopup", MelvaTia.GetCouponPopup());
+            Call("GetCommunityPopup", MelvaTia.GetCommunityPopup());
+            Call("SetPopupDisallowed 101", MelvaTia.SetPopupDisallowed(101, 7));
+            Call("GetAutoPopup", MelvaTia.GetAutoPopup());
+            var parameters = new[] { new MelvaTiaCustomEventParameter { Name = "stage", Value = "3" } };
+            Call("StashCustomEvent", MelvaTia.StashCustomEvent("clear", "play", "stage", 1.5f, parameters, parameters.Length));
+
             for (int notice = 0; notice < 3; notice++)
                 Call($"Push notice {notice}", DalsaZoStandIn_Push(notice));
 
