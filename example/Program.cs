@@ -48,6 +48,11 @@ namespace DalsaZo.NET.Example
                 OnCouponPopup = popups => PrintPopups("OnCouponPopup", popups),
                 OnCommunityPopup = popups => PrintPopups("OnCommunityPopup", popups),
                 OnStashCustomEvent = (e, parameters) => Console.WriteLine($"  OnStashCustomEvent: {e.Name} {e.Category1}/{e.Category2} {e.SimpleValue} with {parameters.Length} parameters"),
+                OnFetchShopCategories = list => Console.WriteLine($"  OnFetchShopCategories: {string.Join(", ", Array.ConvertAll(list, c => $"{c.CategoryId} {c.Name}"))}"),
+                OnFetchProducts = list => Console.WriteLine($"  OnFetchProducts: {string.Join(", ", Array.ConvertAll(list, p => $"{p.ProductId} {p.Name}"))}"),
+                OnStartPurchase = purchase => Console.WriteLine($"  OnStartPurchase: {purchase.TransactionMasterNo}"),
+                OnConfirmPurchase = purchase => Console.WriteLine($"  OnConfirmPurchase: {purchase.TransactionMasterNo} paid={purchase.IsPaid}"),
+                OnFetchInventory = list => Console.WriteLine($"  OnFetchInventory: {list.Length} paid products"),
             };
             MelvaTiaConfig config = new MelvaTiaConfig { Env = "live", GameId = "EXAMPLE_GAME", LogLevel = 1, LogPath = "logs" };
 
@@ -79,6 +84,19 @@ namespace DalsaZo.NET.Example
             Call("GetAutoPopup", MelvaTia.GetAutoPopup());
             var parameters = new[] { new MelvaTiaCustomEventParameter { Name = "stage", Value = "3" } };
             Call("StashCustomEvent", MelvaTia.StashCustomEvent("clear", "play", "stage", 1.5f, parameters, parameters.Length));
+
+            long transactionMasterNo = 0;
+            callback.OnStartPurchase += purchase => transactionMasterNo = purchase.TransactionMasterNo;
+            Call("FetchShopCategories", MelvaTia.FetchShopCategories());
+            Call("IAPInit", MelvaTia.IAPInit("example-shop-key"));
+            Call("FetchShopCategories", MelvaTia.FetchShopCategories());
+            Call("FetchProducts GEMS", MelvaTia.FetchProducts("GEMS", false));
+            var order = new[] { new MelvaTiaOrderProduct { ProductId = 1001, Amount = 1 } };
+            Call("StartPurchase", MelvaTia.StartPurchase(order, order.Length));
+            Call("ConfirmPurchase", MelvaTia.ConfirmPurchase(transactionMasterNo));
+            MelvaTiaPurchaseVerification verification = MelvaTia.VerifyPurchase("GEMS", 1001);
+            Console.WriteLine($"VerifyPurchase: {verification.Result} purchased={verification.IsPurchased}");
+            Call("FetchInventory", MelvaTia.FetchInventory());
 
             for (int notice = 0; notice < 3; notice++)
                 Call($"Push notice {notice}", DalsaZoStandIn_Push(notice));
