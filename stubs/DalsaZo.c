@@ -146,6 +146,12 @@ static void newToken(void)
     snprintf(token, sizeof token, "tk-%s-%d-%08x", sessionId, ++tokenSerial, (unsigned)rand());
 }
 
+static void queueToken(int slot)
+{
+    Event *e = queue(slot);
+    e->data.token.AccessToken = keep(e, token);
+}
+
 static int empty(const char *s) { return !s || !*s; }
 
 static void clear(void)
@@ -218,8 +224,7 @@ int MelvaTia_RunCallback(void)
 int MelvaTia_GetToken(void)
 {
     BEGIN("GetToken");
-    Event *e = queue(OnToken);
-    e->data.token.AccessToken = keep(e, token);
+    queueToken(OnToken);
     return request("GetToken", NoError);
 }
 
@@ -472,8 +477,7 @@ int DalsaZoStandIn_Push(int notice)
     if (state == StateNone) return CoreNotInitialize;
     if (notice == 0) {
         newToken();
-        Event *e = queue(OnRenewToken);
-        e->data.token.AccessToken = keep(e, token);
+        queueToken(OnRenewToken);
     } else if (notice == 1) {
         queue(OnOverImmersion)->data.overImmersion = (OverImmersion){ u"3시간 동안 플레이했습니다", 1 };
     } else if (notice == 2) {

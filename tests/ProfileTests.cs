@@ -85,11 +85,12 @@ namespace DalsaZo.NET.Tests
             Assert.Equal(MelvaTiaResult.PopupSetGameProfileNotCall, MelvaTia.GetAutoPopup());
             Assert.Equal(MelvaTiaResult.PopupSetGameProfileNotCall, MelvaTia.GetManualPopup("event"));
             var answers = new List<int[]>();
-            Callback.OnAutoPopup = popups => answers.Add(popups.Select(p => p.PopupId).ToArray());
-            Callback.OnManualPopup = popups => answers.Add(popups.Select(p => p.PopupId).ToArray());
-            Callback.OnNewsPopup = popups => answers.Add(popups.Select(p => p.PopupId).ToArray());
-            Callback.OnCouponPopup = popups => answers.Add(popups.Select(p => p.PopupId).ToArray());
-            Callback.OnCommunityPopup = popups => answers.Add(popups.Select(p => p.PopupId).ToArray());
+            void Record(MelvaTiaPopup[] popups) => answers.Add(popups.Select(p => p.PopupId).ToArray());
+            Callback.OnAutoPopup = Record;
+            Callback.OnManualPopup = Record;
+            Callback.OnNewsPopup = Record;
+            Callback.OnCouponPopup = Record;
+            Callback.OnCommunityPopup = Record;
 
             Assert.Equal(MelvaTiaResult.NoError, MelvaTia.SetGameProfile("world-1", 42));
             MelvaTia.GetAutoPopup();
