@@ -18,7 +18,7 @@ namespace DalsaZo.NET
 			// A size of zero or less returns an empty array without reading ptr.
 			if (size > 0)
 			{
-				int intPtrSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(T));
+				int elementSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(T));
 
 				// If any read throws, the elements already read are returned.
 				try
@@ -27,7 +27,7 @@ namespace DalsaZo.NET
 					{
 						// Each element sits Marshal.SizeOf(T) bytes after the previous one, so
 						// with a 16-byte T, element 3 is read from ptr + 48.
-						T obj = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(new System.IntPtr(ptr.ToInt64() + intPtrSize * i), typeof(T));
+						T obj = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(new System.IntPtr(ptr.ToInt64() + elementSize * i), typeof(T));
 						arrayList.Add(obj);
 					}
 				}
