@@ -27,8 +27,7 @@ namespace DalsaZo.NET
 					{
 						// Each element sits Marshal.SizeOf(T) bytes after the previous one, so
 						// with a 16-byte T, element 3 is read from ptr + 48.
-						T obj = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(new System.IntPtr(ptr.ToInt64() + elementSize * i), typeof(T));
-						arrayList.Add(obj);
+						arrayList.Add((T)System.Runtime.InteropServices.Marshal.PtrToStructure(new System.IntPtr(ptr.ToInt64() + elementSize * i), typeof(T)));
 					}
 				}
 				catch { }
